@@ -53,7 +53,7 @@ namespace Ixtelin.Synapse3.AudioAppsChannelControl
          ScrollViewer scrollViewer = (ScrollViewer)sender;
          // Each wheel notch of 120 scrolls 120 units, and handling the event stops the inner list
          // from scrolling as well.
-         scrollViewer.ScrollToVerticalOffset(scrollViewer.VerticalOffset + e.Delta);
+         scrollViewer.ScrollToVerticalOffset(scrollViewer.VerticalOffset - e.Delta);
          e.Handled = true;
       }
 

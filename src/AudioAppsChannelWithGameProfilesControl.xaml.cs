@@ -124,9 +124,9 @@ namespace Ixtelin.Synapse3.AudioAppsChannelControl
       private void ChannelList_PreviewMouseWheel(object sender, MouseWheelEventArgs e)
       {
          ScrollViewer scrollViewer = (ScrollViewer)sender;
-         // Delta is added unscaled, so one wheel notch of 120 moves 120 units; marking the event
+         // Delta is subtracted unscaled, so one wheel notch of 120 moves 120 units; marking the event
          // handled keeps the inner list from also scrolling.
-         scrollViewer.ScrollToVerticalOffset(scrollViewer.VerticalOffset + e.Delta);
+         scrollViewer.ScrollToVerticalOffset(scrollViewer.VerticalOffset - e.Delta);
          e.Handled = true;
       }
 
