@@ -26,8 +26,9 @@ namespace Ixtelin.Synapse3.Common
       /// </summary>
       public static void UpdateSetting()
       {
-         Directory.CreateDirectory(Path.GetDirectoryName(SettingFilePath));
-         File.WriteAllText(SettingFilePath, JsonSerializer.Serialize(ApplicationSetting.GetApplicationSettingInstance()));
+         string path = SettingFilePath;
+         Directory.CreateDirectory(Path.GetDirectoryName(path));
+         File.WriteAllText(path, JsonSerializer.Serialize(ApplicationSetting.GetApplicationSettingInstance()));
       }
 
       #endregion Public Methods
@@ -39,8 +40,9 @@ namespace Ixtelin.Synapse3.Common
       /// </summary>
       internal static ApplicationSetting ReadSetting()
       {
-         return File.Exists(SettingFilePath)
-            ? JsonSerializer.Deserialize<ApplicationSetting>(File.ReadAllText(SettingFilePath))
+         string path = SettingFilePath;
+         return File.Exists(path)
+            ? JsonSerializer.Deserialize<ApplicationSetting>(File.ReadAllText(path))
             : new ApplicationSetting();
       }
 
